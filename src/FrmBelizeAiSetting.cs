@@ -11,6 +11,8 @@ namespace Obsalin
 
         private bool SdhInit = false;
 
+        private string SavedCfg;
+
         private System.ComponentModel.IContainer components = null;
         private UITabControl Tab1;
         private TabPage TabOptions;
@@ -70,6 +72,7 @@ namespace Obsalin
 
         private void FrmInstagramSetting_Load(object sender, EventArgs e)
         {
+            SavedCfg = JsonConvert.SerializeObject(Session.Cfg);
             SetCfg(Session.Cfg);
             SdhInit = true;
             SetFilterPhoneInitial();
@@ -156,7 +159,7 @@ namespace Obsalin
             LblOptions.Text = t.Options;
             IsSaveOnlyHasPhone.Text = t.IsSaveOnlyHasPhone;
             LblInterval.Text = t.Interval;
-            LblIntervalList.Text = t.GetDetail;
+            LblIntervalList.Text = t.GetList;
             LblIntervalNextPage.Text = t.NextPage;
             LblIntervalDetail.Text = t.GetDetail;
             LblSecond1.Text = t.Seconds;
@@ -194,6 +197,12 @@ namespace Obsalin
             }
 
             FilterPhoneInitialInfo.Text = filterInitials + "᧐" + BaseConfig<CT>.Current.PhoneInitial;
+        }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            if (DialogResult != DialogResult.OK) JsonConvert.PopulateObject(SavedCfg, Session.Cfg);
+            base.OnFormClosed(e);
         }
 
         protected override void Dispose(bool disposing)

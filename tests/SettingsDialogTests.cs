@@ -54,11 +54,14 @@ public class SettingsDialogTests : IDisposable
     }
 
     [Fact]
-    public void CheckBoxStoresSaveOnlyHasPhone()
+    public void CheckBoxStoresSaveOnlyHasPhoneUntilCancel()
     {
         Open();
         Get<CheckBox>("IsSaveOnlyHasPhone").Checked = true;
         Assert.True(session.Cfg.IsSaveOnlyHasPhone);
+
+        form.Close();
+        Assert.False(session.Cfg.IsSaveOnlyHasPhone);
     }
 
     [Fact]
