@@ -70,7 +70,7 @@ namespace Obsalin
             if (SdhInit) SetFilterPhoneInitial();
         }
 
-        private void FrmInstagramSetting_Load(object sender, EventArgs e)
+        private void FrmBelizeAiSetting_Load(object sender, EventArgs e)
         {
             SavedCfg = JsonConvert.SerializeObject(Session.Cfg);
             SetCfg(Session.Cfg);
