@@ -9,7 +9,7 @@ namespace Obsalin
     {
         private AppSession Session;
 
-        private bool SdhInit = false;
+        private bool IsInitialized = false;
 
         private string SavedCfg;
 
@@ -67,14 +67,14 @@ namespace Obsalin
         private void PhoneFormat_SelectedIndexChanged(object sender, EventArgs e)
         {
             Session.Cfg.PhoneFormat = PhoneFormat.Text;
-            if (SdhInit) SetFilterPhoneInitial();
+            if (IsInitialized) SetFilterPhoneInitial();
         }
 
         private void FrmBelizeAiSetting_Load(object sender, EventArgs e)
         {
             SavedCfg = JsonConvert.SerializeObject(Session.Cfg);
             SetCfg(Session.Cfg);
-            SdhInit = true;
+            IsInitialized = true;
             SetFilterPhoneInitial();
         }
 
@@ -130,7 +130,7 @@ namespace Obsalin
 
         private void FilterPhoneInitial_TextChanged(object sender, EventArgs e)
         {
-            if (SdhInit) SetFilterPhoneInitial();
+            if (IsInitialized) SetFilterPhoneInitial();
         }
 
         public void SetCfg(AppSettings cfg)
